@@ -49,13 +49,13 @@ namespace ServerCheck.Model.Configuration {
             if (settings.HasChildNodes) {
                 foreach (XmlNode setting in settings.ChildNodes) {
                     // Duplicate setting names make Add throw.
-                    parameters.Add(setting.Name, setting.Value);
+                    parameters.Add(setting.Name, setting.InnerText);
                 }
             }
             return parameters;
         }
         private void createEmptyConfig() {
-
+            File.WriteAllText(configfile, "<serverconfig><servers /></serverconfig>");
         }
         private static ConfigurationHandler instance = null;
     }
