@@ -49,11 +49,7 @@ namespace Pyxis.WorkPoolManager
 
         private void notify(String message)
         {
-            WorkNotificationMessageHandler handler = notification;
-            if (handler != null)
-            {
-                handler(message);
-            }
+            notification?.Invoke(message);
         }
     }
 }
