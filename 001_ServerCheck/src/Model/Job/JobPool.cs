@@ -7,7 +7,7 @@ namespace ServerCheck.Model.Job {
     /// </summary>
     class JobPool {
         private List<Job> jobs = null;
-        public JobPool getInstance() {
+        public static JobPool getInstance() {
             if (instance == null) {
                 instance = new JobPool();
             }
