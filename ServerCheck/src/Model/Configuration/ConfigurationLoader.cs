@@ -20,8 +20,7 @@ namespace ServerCheck.Model.Configuration
         {
             // The handler is shared, so whatever read() loads is seen by everyone using
             // getInstance().
-            ConfigurationHandler conf = ConfigurationHandler.getInstance();
-            conf.read();
+            ConfigurationHandler.getInstance().read();
         }
     }
 }
